@@ -32,7 +32,7 @@ namespace Obdalin.Forms
         {
             InitializeComponent();
             this.SelectDataConD = this.dataSC02_P8H;
-            this.dataSC02_P8H.LoadBlock +=new LoadBlockEventHandler(dataSC02_P3H_LoadBlock);
+            this.dataSC02_P8H.LoadBlock +=new LoadBlockEventHandler(dataSC02_P8H_LoadBlock);
             this.funButtons1.MenuQueryClick +=new FunMenusEventHangler(funButtons1_MenuQueryClick);
             this.funButtons1.MenuPrintClick +=new FunMenusEventHangler(funButtons1_MenuPrintClick);
         }
@@ -46,7 +46,7 @@ namespace Obdalin.Forms
                     break;
             }
         }
-        private void dataSC02_P3H_LoadBlock(object sender, Obdalin.Controls.LoadBlockEventArgs e)
+        private void dataSC02_P8H_LoadBlock(object sender, Obdalin.Controls.LoadBlockEventArgs e)
         {
         }
         private void LoadData(Hashtable scon)
@@ -66,7 +66,7 @@ namespace Obdalin.Forms
           }
         }
 
-        private void SC02_P4_Load(object sender, EventArgs e)
+        private void SC02_P8_Load(object sender, EventArgs e)
         {
             pcFrm.ShowDialog();
         }
@@ -143,7 +143,7 @@ namespace Obdalin.Forms
             this.Controls.Add(this.funButtons1);
             this.Name = "SC02_P8";
             this.Text = "生产日报";
-            this.Load += new System.EventHandler(this.SC02_P4_Load);
+            this.Load += new System.EventHandler(this.SC02_P8_Load);
             this.dataSC02_P8H.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.grdData)).EndInit();
             this.ResumeLayout(false);
