@@ -39,8 +39,7 @@ namespace Obdalin.Forms
 
         private void funButtons1_MenuPrintClick(object sender, FunMenusEventArgs e)
         {
-            string mk = e.MenuKey;
-            switch (mk)
+            switch (e.MenuKey)
             {
                 case "P1":
                     break;
